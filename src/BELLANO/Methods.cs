@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Text;
 
-using BELLANO.Structs;
+using static BELLANO.Structs;
 
 namespace BELLANO
 {

@@ -18,7 +18,7 @@ namespace BELLANO
                     Structs.JS_RADIO_INFO info = new Structs.JS_RADIO_INFO();
                     UInt32 cb = (uint)Marshal.SizeOf(info);
                     UInt32 result = Methods.JSGetRadioInfo(out info, ref cb);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetRadioInfo", (int)result);
                     }
@@ -29,7 +29,7 @@ namespace BELLANO
                 get {
                     UInt32 value = 0;
                     UInt32 result = Methods.JSGetBluetoothOverrideState(out value);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetBluetoothOverrideState", (int)result);
                     }
@@ -37,7 +37,7 @@ namespace BELLANO
                 }
                 set {
                     UInt32 result = Methods.JSSetBluetoothOverrideState((UInt32)(value ? 1 : 0));
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetBluetoothOverrideState", (int)result);
                     }
@@ -56,7 +56,7 @@ namespace BELLANO
                 get {
                     UInt32 value = 0;
                     UInt32 result = Methods.JSGetWifiPower(out value);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetWifiPower", (int)result);
                     }
@@ -64,7 +64,7 @@ namespace BELLANO
                 }
                 set {
                     UInt32 result = Methods.JSSetWifiPower((UInt32)(value ? 1 : 0));
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetWifiPower", (int)result);
                     }
@@ -91,7 +91,7 @@ namespace BELLANO
                 get {
                     UInt32 value = 0;
                     UInt32 result = Methods.JSGetCellModemPower(out value);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetCellModemPower", (int)result);
                     }
@@ -99,7 +99,7 @@ namespace BELLANO
                 }
                 set {
                     UInt32 result = Methods.JSSetCellModemPower((UInt32)(value ? 1 : 0));
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetCellModemPower", (int)result);
                     }
@@ -125,7 +125,7 @@ namespace BELLANO
                 get {
                     UInt32 value = 0;
                     UInt32 result = Methods.JSGetTouchScreenState(out value);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetTouchScreenState", (int)result);
                     }
@@ -133,7 +133,7 @@ namespace BELLANO
                 }
                 set {
                     UInt32 result = Methods.JSSetTouchScreenState((UInt32)(value ? 1 : 0));
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetTouchScreenState", (int)result);
                     }
@@ -149,7 +149,7 @@ namespace BELLANO
                 UInt32 value = 0;
                 UInt32 result = Methods.JSGetDisplayType(out value);
 
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetDisplayType", (int)result);
                 }
@@ -190,7 +190,7 @@ namespace BELLANO
                 {
                     UInt32 brightness = 0;
                     UInt32 result = Methods.JSGetBacklightBrightness(out brightness, (UInt32)devicePower);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetBacklightBrightness", (int)result);
                     }
@@ -205,7 +205,7 @@ namespace BELLANO
                     }
 
                     UInt32 result = Methods.JSSetBacklightBrightness(brightness, (UInt32)devicePower);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetBacklightBrightness", (int)result);
                     }
@@ -237,7 +237,7 @@ namespace BELLANO
             {
                 UInt32 status = 0;
                 UInt32 result = Methods.JSGetLEDStatus(out status);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetLEDStatus", (int)result);
                 }
@@ -249,7 +249,7 @@ namespace BELLANO
                 UInt32 intStatus = (UInt32)(status ? led : Constants.LED_OFF);
                 UInt32 result = Methods.JSSetLEDStatusEx(intStatus, led);
 
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSSetLEDStatusEx", (int)result);
                 }
@@ -293,7 +293,7 @@ namespace BELLANO
                 {
                 	UInt32 brightness = 0;
                     UInt32 result = Methods.JSGetStickyKeyBrightness(out brightness, (UInt32)devicePower);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetStickyKeyBrightness", (int)result);
                     }
@@ -302,7 +302,7 @@ namespace BELLANO
                 private static void setBrightness(UInt32 brightness, uint devicePower)
                 {
                     UInt32 result = Methods.JSSetStickyKeyBrightness((UInt32)brightness, (UInt32)devicePower);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetStickyKeyBrightness", (int)result);
                     }
@@ -333,7 +333,7 @@ namespace BELLANO
             get {
                 UInt32 rip =0;
                 UInt32 result = Methods.JSGetRingInPower(out rip);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetRingInPower", (int)result);
                 }
@@ -342,7 +342,7 @@ namespace BELLANO
             set {
                 UInt32 status = (UInt32)(value ? 1 : 0);
                 UInt32 result = Methods.JSSetRingInPower(status);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSSetRingInPower", (int)result);
                 }
@@ -358,7 +358,7 @@ namespace BELLANO
                 get {
                     UInt32 edge;
                     UInt32 result = Methods.JSGetExpIRQState(out edge);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetExpIRQState", (int)result);
                     }
@@ -367,7 +367,7 @@ namespace BELLANO
                 set {
                     UInt32 edge = (UInt32)value;
                     UInt32 result = Methods.JSSetExpIRQState(edge);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetExpIRQState", (int)result);
                     }
@@ -409,7 +409,7 @@ namespace BELLANO
                 Structs.MESA_DEVICE_INFO info = new Structs.MESA_DEVICE_INFO();
                 UInt32 cb = (uint)Marshal.SizeOf(info);
                 UInt32 result = Methods.JSGetDeviceInfo(ref info, ref cb);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetDeviceInfo", (int)result);
                 }
@@ -427,7 +427,7 @@ namespace BELLANO
                     buffer.Capacity = (int)cb;
                     result = Methods.JSGetPlatformName(buffer, ref cb);
                 }
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetPlatformName", (int)result);
                 }
@@ -445,7 +445,7 @@ namespace BELLANO
                     buffer.Capacity = (int)cb;
                     result = Methods.JSGetSerialNumber(buffer, ref cb);
                 }
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetSerialNumber", (int)result);
                 }
@@ -460,7 +460,7 @@ namespace BELLANO
             get {
                 UInt32 temp = 0;
                 UInt32 result = Methods.JSGetAmbientTemp(out temp);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetAmbientTemp", (int)result);
                 }
@@ -472,7 +472,7 @@ namespace BELLANO
             get {
                 UInt32 state = 0;
                 UInt32 result = Methods.JSGetDockStatus(out state);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetDockStatus", (int)result);
                 }
@@ -486,7 +486,7 @@ namespace BELLANO
         private static void SetPower(UInt32 dwPowerCode)
         {
             UInt32 result = Methods.JSSetPower(dwPowerCode);
-            if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+            if (result != (UInt32)NativeError.Success)
             {
                 throw new ErrorInNativeMethodException("JSSetPower", (int)result);
             }
@@ -520,7 +520,7 @@ namespace BELLANO
             {
                 UInt32 cbInOut = (UInt32)Marshal.SizeOf(batteryInfoStruct);
                 UInt32 result = Methods.JSGetBatteryStatus(batteryInfoStruct, ref cbInOut);
-                if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSGetBatteryStatus", (int)result);
                 }

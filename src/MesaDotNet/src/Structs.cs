@@ -180,7 +180,7 @@ namespace BELLANO
 
                     UInt32 cb = (uint)Marshal.SizeOf(this);
                     UInt32 result = Methods.JSGetI2CRegister(ref this, cb);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetI2CRegister", (int)result);
                     }
@@ -194,7 +194,7 @@ namespace BELLANO
 
                     UInt32 cb = (uint)Marshal.SizeOf(this);
                     UInt32 result = Methods.JSSetI2CRegister(this, cb);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetI2CRegister", (int)result);
                     }
@@ -228,7 +228,7 @@ namespace BELLANO
 
                     UInt32 cb = (uint)Marshal.SizeOf(this);
                     UInt32 result = Methods.JSGetI2CRegister(ref this, cb);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetI2CRegister", (int)result);
                     }
@@ -242,7 +242,7 @@ namespace BELLANO
 
                     UInt32 cb = (uint)Marshal.SizeOf(this);
                     UInt32 result = Methods.JSSetI2CRegister(this, cb);
-                    if (result != (UInt32)Win32.ErrorCodeDefine.ERROR_SUCCESS)
+                    if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetI2CRegister", (int)result);
                     }
