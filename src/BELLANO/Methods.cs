@@ -10,7 +10,7 @@ namespace BELLANO
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSGetAmbientTemp(out uint pdwTemp);
 		[DllImport("BELLANO.dll")]
-		internal static extern uint JSGetBatteryStatus([MarshalAs(UnmanagedType.AsAny)] object pBattInfo, ref uint pdwSize);
+		internal static extern uint JSGetBatteryStatus([MarshalAs(UnmanagedType.AsAny)][In, Out] object pBattInfo, ref uint pdwSize);
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSGetDisplayType(out uint pdwDispType);
 		[DllImport("BELLANO.dll")]
@@ -96,9 +96,9 @@ namespace BELLANO
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSGetI2CRegister(ref MESA_I2C_INFO pI2Cinfo, uint dwSize);
 		[DllImport("BELLANO.dll")]
-		public static extern uint JSSetI2CRegister(MESA_SCCB_INFO SCCBInfo, uint dwSize);
+		public static extern uint JSSetI2CRegister(in MESA_SCCB_INFO SCCBInfo, uint dwSize);
 		[DllImport("BELLANO.dll")]
-		public static extern uint JSSetI2CRegister(MESA_I2C_INFO SCCBInfo, uint dwSize);
+		public static extern uint JSSetI2CRegister(in MESA_I2C_INFO SCCBInfo, uint dwSize);
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSGetGPIOAltState(out uint pdwGPIOAltState);
 		[DllImport("BELLANO.dll")]

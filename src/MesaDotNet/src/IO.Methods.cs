@@ -19,7 +19,7 @@ namespace BELLANO
 
         [DllImport("coredll.dll", SetLastError = true)]
         public static extern UInt32 JSSetI2CRegister(
-            [MarshalAs(UnmanagedType.Struct)][In] object lpInBuf,
+            [MarshalAs(UnmanagedType.AsAny)][In] object lpInBuf,
             UInt32 cbInBuf
         );
 

@@ -12,7 +12,7 @@ namespace BELLANO
 
         [DllImport("coredll.dll", SetLastError = true)]
         public static extern UInt32 JSGetBatteryStatus(
-            [MarshalAs(UnmanagedType.Struct)][Out] object lpInOut,
+            [MarshalAs(UnmanagedType.AsAny)][In, Out] object lpInOut,
             [In, Out] ref UInt32 pcbInOut
         );
     }
