@@ -137,6 +137,24 @@ static int power_slot(uint32_t dwDevicePower)
     return -1;
 }
 
+static uint32_t read_brightness(const uint32_t *brightness, uint32_t dwDevicePower, uint32_t *pdwBrightness)
+{
+    int slot = power_slot(dwDevicePower);
+    if (slot < 0)
+        return ERROR_INVALID_DATA;
+    *pdwBrightness = brightness[slot];
+    return ERROR_SUCCESS;
+}
+
+static uint32_t write_brightness(uint32_t *brightness, uint32_t dwDevicePower, uint32_t dwBrightness)
+{
+    int slot = power_slot(dwDevicePower);
+    if (slot < 0)
+        return ERROR_INVALID_DATA;
+    brightness[slot] = dwBrightness;
+    return ERROR_SUCCESS;
+}
+
 /* Copies a struct out when the caller's size holds it, else writes the size needed back. */
 static uint32_t copy_struct(void *lpOut, uint32_t *pcbInOut, const void *src, uint32_t cb)
 {
@@ -271,38 +289,22 @@ uint32_t JSSetRingInPower(uint32_t dwMode)
 
 uint32_t JSGetBacklightBrightness(uint32_t *pdwBrightness, uint32_t dwDevicePower)
 {
-    int slot = power_slot(dwDevicePower);
-    if (slot < 0)
-        return ERROR_INVALID_DATA;
-    *pdwBrightness = backlight_brightness[slot];
-    return ERROR_SUCCESS;
+    return read_brightness(backlight_brightness, dwDevicePower, pdwBrightness);
 }
 
 uint32_t JSSetBacklightBrightness(uint32_t dwBrightness, uint32_t dwDevicePower)
 {
-    int slot = power_slot(dwDevicePower);
-    if (slot < 0)
-        return ERROR_INVALID_DATA;
-    backlight_brightness[slot] = dwBrightness;
-    return ERROR_SUCCESS;
+    return write_brightness(backlight_brightness, dwDevicePower, dwBrightness);
 }
 
 uint32_t JSGetStickyKeyBrightness(uint32_t *pdwBrightness, uint32_t dwDevicePower)
 {
-    int slot = power_slot(dwDevicePower);
-    if (slot < 0)
-        return ERROR_INVALID_DATA;
-    *pdwBrightness = sticky_key_brightness[slot];
-    return ERROR_SUCCESS;
+    return read_brightness(sticky_key_brightness, dwDevicePower, pdwBrightness);
 }
 
 uint32_t JSSetStickyKeyBrightness(uint32_t dwBrightness, uint32_t dwDevicePower)
 {
-    int slot = power_slot(dwDevicePower);
-    if (slot < 0)
-        return ERROR_INVALID_DATA;
-    sticky_key_brightness[slot] = dwBrightness;
-    return ERROR_SUCCESS;
+    return write_brightness(sticky_key_brightness, dwDevicePower, dwBrightness);
 }
 
 uint32_t JSGetLEDStatus(uint32_t *pdwEnabledFlags)
