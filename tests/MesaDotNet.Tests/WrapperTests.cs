@@ -1,5 +1,4 @@
 using System;
-using BELLANO;
 using Xunit;
 
 namespace BELLANO.Tests
