@@ -321,11 +321,14 @@ uint32_t JSSetLEDStatusEx(uint32_t dwEnabledFlags, uint32_t dwMask)
     return ERROR_SUCCESS;
 }
 
-/* The struct's size tells an I2C request (8-bit register address) from an SCCB one (16-bit). */
-static uint8_t *register_of(void *lpInfo, uint32_t cbInfo, uint8_t **ppData)
+/* Finds the register a request names and its data byte; the struct's size tells an I2C request (8-bit register
+   address) from an SCCB one (16-bit). */
+static uint32_t register_of(void *lpInfo, uint32_t cbInfo, uint8_t **ppData, uint8_t **ppRegister)
 {
     uint8_t slave;
     uint16_t reg;
+    if (cbInfo < sizeof(MESA_I2C_INFO))
+        return ERROR_INSUFFICIENT_BUFFER;
     if (cbInfo >= sizeof(MESA_SCCB_INFO))
     {
         MESA_SCCB_INFO *info = (MESA_SCCB_INFO *)lpInfo;
@@ -340,31 +343,28 @@ static uint8_t *register_of(void *lpInfo, uint32_t cbInfo, uint8_t **ppData)
         reg = info->bRegisterAddress;
         *ppData = &info->bRegisterData;
     }
-    return slave < 0x80 ? &registers[slave][reg] : NULL;
+    if (slave > 0x7F)
+        return ERROR_INVALID_DATA;
+    *ppRegister = &registers[slave][reg];
+    return ERROR_SUCCESS;
 }
 
 uint32_t JSGetI2CRegister(void *lpInOut, uint32_t cbInOut)
 {
     uint8_t *data, *reg;
-    if (cbInOut < sizeof(MESA_I2C_INFO))
-        return ERROR_INSUFFICIENT_BUFFER;
-    reg = register_of(lpInOut, cbInOut, &data);
-    if (reg == NULL)
-        return ERROR_INVALID_DATA;
-    *data = *reg;
-    return ERROR_SUCCESS;
+    uint32_t result = register_of(lpInOut, cbInOut, &data, &reg);
+    if (result == ERROR_SUCCESS)
+        *data = *reg;
+    return result;
 }
 
 uint32_t JSSetI2CRegister(void *lpInBuf, uint32_t cbInBuf)
 {
     uint8_t *data, *reg;
-    if (cbInBuf < sizeof(MESA_I2C_INFO))
-        return ERROR_INSUFFICIENT_BUFFER;
-    reg = register_of(lpInBuf, cbInBuf, &data);
-    if (reg == NULL)
-        return ERROR_INVALID_DATA;
-    *reg = *data;
-    return ERROR_SUCCESS;
+    uint32_t result = register_of(lpInBuf, cbInBuf, &data, &reg);
+    if (result == ERROR_SUCCESS)
+        *reg = *data;
+    return result;
 }
 
 uint32_t JSGetExpIRQState(uint32_t *pdwEdge)
