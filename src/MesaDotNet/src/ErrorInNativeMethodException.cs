@@ -40,19 +40,19 @@ namespace System
 
             switch (error)
             {
-                case 0x37: // NO_RADIO
+                case (int)NativeError.DevNotExist: // NO_RADIO
                     str += "No radio or expansion pack attached.";
                     break;
-                case 0x1F: // GEN_ERROR
+                case (int)NativeError.GenFailure:
                     str += "An internal problem occurered.";
                     break;
-                case 0x7A:
+                case (int)NativeError.InsufficientBuffer:
                     str += "The buffer used is too small.";
                     break;
-                case 13:
+                case (int)NativeError.InvalidData:
                     str += "A NULL or bad parameter was used.";
                     break;
-                case 50:
+                case (int)NativeError.NotSupported:
                     str += "The function is not supported on this platform.";
                     break;
 

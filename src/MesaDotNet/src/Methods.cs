@@ -422,7 +422,7 @@ namespace BELLANO
                 StringBuilder buffer = new StringBuilder();
                 UInt32 cb = (uint)buffer.Capacity;
                 UInt32 result = Methods.JSGetPlatformName(buffer, ref cb);
-                if (result == 122) // ERROR_INSUFFICIENT_BUFFER
+                if (result == (UInt32)NativeError.InsufficientBuffer)
                 {
                     buffer.Capacity = (int)cb;
                     result = Methods.JSGetPlatformName(buffer, ref cb);
@@ -440,7 +440,7 @@ namespace BELLANO
                 StringBuilder buffer = new StringBuilder();
                 UInt32 cb = (uint)buffer.Capacity;
                 UInt32 result = Methods.JSGetSerialNumber(buffer, ref cb);
-                if (result == 122) // ERROR_INSUFFICIENT_BUFFER
+                if (result == (UInt32)NativeError.InsufficientBuffer)
                 {
                     buffer.Capacity = (int)cb;
                     result = Methods.JSGetSerialNumber(buffer, ref cb);
