@@ -189,7 +189,7 @@ namespace BELLANO
                 private static uint getBacklightBrightness(uint devicePower)
                 {
                     UInt32 brightness = 0;
-                    UInt32 result = Methods.JSGetBacklightBrightness(out brightness, (UInt32)devicePower);
+                    UInt32 result = Methods.JSGetBacklightBrightness(out brightness, devicePower);
                     if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetBacklightBrightness", (int)result);
@@ -204,7 +204,7 @@ namespace BELLANO
                         throw new ApplicationException("Backlight brightness value out of range. Must be from 0 - 255");
                     }
 
-                    UInt32 result = Methods.JSSetBacklightBrightness(brightness, (UInt32)devicePower);
+                    UInt32 result = Methods.JSSetBacklightBrightness(brightness, devicePower);
                     if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetBacklightBrightness", (int)result);
@@ -246,7 +246,7 @@ namespace BELLANO
 
             private static void setStatus(Boolean status, UInt32 led)
             {
-                UInt32 intStatus = (UInt32)(status ? led : Constants.LED_OFF);
+                UInt32 intStatus = status ? led : Constants.LED_OFF;
                 UInt32 result = Methods.JSSetLEDStatusEx(intStatus, led);
 
                 if (result != (UInt32)NativeError.Success)
@@ -292,7 +292,7 @@ namespace BELLANO
                 private static Byte getBrightness(uint devicePower)
                 {
                 	UInt32 brightness = 0;
-                    UInt32 result = Methods.JSGetStickyKeyBrightness(out brightness, (UInt32)devicePower);
+                    UInt32 result = Methods.JSGetStickyKeyBrightness(out brightness, devicePower);
                     if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSGetStickyKeyBrightness", (int)result);
@@ -301,7 +301,7 @@ namespace BELLANO
                 }
                 private static void setBrightness(UInt32 brightness, uint devicePower)
                 {
-                    UInt32 result = Methods.JSSetStickyKeyBrightness((UInt32)brightness, (UInt32)devicePower);
+                    UInt32 result = Methods.JSSetStickyKeyBrightness(brightness, devicePower);
                     if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetStickyKeyBrightness", (int)result);
@@ -464,7 +464,7 @@ namespace BELLANO
                 {
                     throw new ErrorInNativeMethodException("JSGetAmbientTemp", (int)result);
                 }
-                return (float)temp / 10f;
+                return temp / 10f;
             }
         }
 
