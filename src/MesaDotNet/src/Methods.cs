@@ -246,8 +246,7 @@ namespace BELLANO
 
             private static void setStatus(Boolean status, UInt32 led)
             {
-                UInt32 intStatus = status ? led : Constants.LED_OFF;
-                UInt32 result = Methods.JSSetLEDStatusEx(intStatus, led);
+                UInt32 result = Methods.JSSetLEDStatusEx(status ? led : Constants.LED_OFF, led);
 
                 if (result != (UInt32)NativeError.Success)
                 {
@@ -337,11 +336,10 @@ namespace BELLANO
                 {
                     throw new ErrorInNativeMethodException("JSGetRingInPower", (int)result);
                 }
-                return (rip == 0) ? false : true;
+                return (0 != rip);
             }
             set {
-                UInt32 status = (UInt32)(value ? 1 : 0);
-                UInt32 result = Methods.JSSetRingInPower(status);
+                UInt32 result = Methods.JSSetRingInPower((UInt32)(value ? 1 : 0));
                 if (result != (UInt32)NativeError.Success)
                 {
                     throw new ErrorInNativeMethodException("JSSetRingInPower", (int)result);
@@ -365,8 +363,7 @@ namespace BELLANO
                     return (Edge)edge;
                 }
                 set {
-                    UInt32 edge = (UInt32)value;
-                    UInt32 result = Methods.JSSetExpIRQState(edge);
+                    UInt32 result = Methods.JSSetExpIRQState((UInt32)value);
                     if (result != (UInt32)NativeError.Success)
                     {
                         throw new ErrorInNativeMethodException("JSSetExpIRQState", (int)result);
