@@ -98,7 +98,7 @@ namespace BELLANO
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSSetI2CRegister(in MESA_SCCB_INFO SCCBInfo, uint dwSize);
 		[DllImport("BELLANO.dll")]
-		public static extern uint JSSetI2CRegister(in MESA_I2C_INFO SCCBInfo, uint dwSize);
+		public static extern uint JSSetI2CRegister(in MESA_I2C_INFO I2CInfo, uint dwSize);
 		[DllImport("BELLANO.dll")]
 		public static extern uint JSGetGPIOAltState(out uint pdwGPIOAltState);
 		[DllImport("BELLANO.dll")]
